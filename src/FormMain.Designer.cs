@@ -285,7 +285,6 @@ namespace Ralnetra.HtmlDiff
             // 
             // comboBoxEnhanceType
             // 
-            this.comboBoxEnhanceType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedIndex", global::Ralnetra.HtmlDiff.Properties.Settings.Default, "EnhanceType", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.comboBoxEnhanceType, "comboBoxEnhanceType");
             this.comboBoxEnhanceType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxEnhanceType.FormattingEnabled = true;
@@ -295,6 +294,7 @@ namespace Ralnetra.HtmlDiff
             resources.GetString("comboBoxEnhanceType.Items2"),
             resources.GetString("comboBoxEnhanceType.Items3"),
             resources.GetString("comboBoxEnhanceType.Items4")});
+            this.comboBoxEnhanceType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedIndex", global::Ralnetra.HtmlDiff.Properties.Settings.Default, "EnhanceType", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.comboBoxEnhanceType.Name = "comboBoxEnhanceType";
             this.comboBoxEnhanceType.TabIndex = global::Ralnetra.HtmlDiff.Properties.Settings.Default.EnhanceType;
             // 
@@ -310,7 +310,6 @@ namespace Ralnetra.HtmlDiff
             // 
             // comboBoxDiffType
             // 
-            this.comboBoxDiffType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedIndex", global::Ralnetra.HtmlDiff.Properties.Settings.Default, "DiffType", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.comboBoxDiffType, "comboBoxDiffType");
             this.comboBoxDiffType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxDiffType.FormattingEnabled = true;
@@ -318,6 +317,7 @@ namespace Ralnetra.HtmlDiff
             resources.GetString("comboBoxDiffType.Items"),
             resources.GetString("comboBoxDiffType.Items1"),
             resources.GetString("comboBoxDiffType.Items2")});
+            this.comboBoxDiffType.DataBindings.Add(new System.Windows.Forms.Binding("SelectedIndex", global::Ralnetra.HtmlDiff.Properties.Settings.Default, "DiffType", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.comboBoxDiffType.Name = "comboBoxDiffType";
             this.comboBoxDiffType.TabIndex = global::Ralnetra.HtmlDiff.Properties.Settings.Default.DiffType;
             // 
@@ -352,6 +352,7 @@ namespace Ralnetra.HtmlDiff
             // 
             this.ExitToolStripMenuItem.Name = "ExitToolStripMenuItem";
             resources.ApplyResources(this.ExitToolStripMenuItem, "ExitToolStripMenuItem");
+            this.ExitToolStripMenuItem.Click += new System.EventHandler(this.ExitToolStripMenuItem_Click);
             // 
             // HelpToolStripMenuItem
             // 

@@ -22,17 +22,17 @@ namespace Ralnetra.HtmlDiff
             if (Program.Arguments.Length != 0)
             {
                 if (Directory.Exists(Program.Arguments[0]))
-                    this.textBoxOldDir.Text = Program.Arguments[0];
+                    Properties.Settings.Default.OldDir = Program.Arguments[0];
                 else if (File.Exists(Program.Arguments[0]))
-                    textBoxOldFile.Text = Program.Arguments[0];
+                    Properties.Settings.Default.OldFile = Program.Arguments[0];
             }
 
             if (Program.Arguments.Length > 1)
             {
                 if (Directory.Exists(Program.Arguments[1]))
-                    this.textBoxNewDir.Text = Program.Arguments[1];
+                    Properties.Settings.Default.NewDir = Program.Arguments[1];
                 else if (File.Exists(Program.Arguments[1]))
-                    textBoxNewFile.Text = Program.Arguments[1];
+                    Properties.Settings.Default.NewFile = Program.Arguments[1];
             }
         }
 
