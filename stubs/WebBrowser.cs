@@ -37,7 +37,7 @@ namespace Ralnetra.HtmlDiff
             get { return false; }
         }
 
-        public WebBrowserReadyState ReadyState { get; private set; } = WebBrowserReadyState.Uninitialized;
+        public WebBrowserReadyState ReadyState { get; private set; }
 
         public bool ScriptErrorsSuppressed { get; set; }
 
