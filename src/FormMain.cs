@@ -183,10 +183,11 @@ namespace Ralnetra.HtmlDiff
 
             foreach (string oldf in oldSet)
             {
-                // Cutting by the root length leaves the relative subdirectory with a leading
-                // separator, for example "\sub". The separator is trimmed before Path.Combine,
-                // because a rooted second part would otherwise replace newDir.
-                string dir = Path.GetDirectoryName(oldf).Substring(oldDir.Length);
+                // Cutting by the root length, less any trailing separator, leaves the relative
+                // subdirectory with a leading separator, for example "\sub". The separator is
+                // trimmed before Path.Combine, because a rooted second part would otherwise
+                // replace newDir.
+                string dir = Path.GetDirectoryName(oldf).Substring(oldDir.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Length);
                 string fileName = Path.GetFileName(oldf);
                 string newf = Path.Combine(newDir, dir.TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar), fileName);
 
@@ -226,7 +227,7 @@ namespace Ralnetra.HtmlDiff
             }
             foreach (string newf in newSet)
             {
-                string dir = Path.GetDirectoryName(newf).Substring(newDir.Length);
+                string dir = Path.GetDirectoryName(newf).Substring(newDir.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Length);
                 string fileName = Path.GetFileName(newf);
 
                 if (dir.Length == 0)
@@ -250,10 +251,12 @@ namespace Ralnetra.HtmlDiff
             {
                 using (var stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
-                    var algo = SHA1.Create();
-                    var hashbytes = algo.ComputeHash(stream);
+                    using (var algo = SHA1.Create())
+                    {
+                        var hashbytes = algo.ComputeHash(stream);
 
-                    return BitConverter.ToString(hashbytes).Replace("-", "").ToLower();
+                        return BitConverter.ToString(hashbytes).Replace("-", "").ToLower();
+                    }
                 }
             }
             catch

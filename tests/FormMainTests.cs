@@ -106,11 +106,18 @@ namespace Ralnetra.HtmlDiff.Tests
                 .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)))
                 .OrderBy(r => r);
             string sub = Path.DirectorySeparatorChar + "sub";
-            Assert.Equal(new[] { "changed.htm|Diff|" + sub, "fresh.htm|Added|" + sub, "gone.htm|Deleted|/", "same.htm||/" }, rows);
+            var expected = new[] { "changed.htm|Diff|" + sub, "fresh.htm|Added|" + sub, "gone.htm|Deleted|/", "same.htm||/" };
+            Assert.Equal(expected, rows);
 
             Settings.Default.Reload();
             Assert.Equal(Path.Combine(root, "old"), Settings.Default.OldDir);
             Assert.Equal(Path.Combine(root, "new"), Settings.Default.NewDir);
+
+            // Folders typed with a trailing separator list the same rows.
+            find<TextBox>("textBoxOldDir").Text += Path.DirectorySeparatorChar;
+            find<TextBox>("textBoxNewDir").Text += Path.DirectorySeparatorChar;
+            find<Button>("buttonSearchDiffFiles").PerformClick();
+            Assert.Equal(expected, rows);
         }
 
         [Fact]
