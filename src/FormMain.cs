@@ -272,11 +272,9 @@ namespace Ralnetra.HtmlDiff
                 return;
 
             var ii = (DiffFileInfo)listViewFiles.Items[listViewFiles.SelectedIndices[0]].Tag;
-            var oldf = ii.OldFile;
-            var newf = ii.NewFile;
 
-            this.textBoxOldFile.Text = oldf;
-            this.textBoxNewFile.Text = newf;
+            this.textBoxOldFile.Text = ii.OldFile;
+            this.textBoxNewFile.Text = ii.NewFile;
 
             // Selecting a row diffs it right away. For Added or Deleted rows one path is null, and
             // that side is rendered as empty.
@@ -352,9 +350,7 @@ namespace Ralnetra.HtmlDiff
                 try
                 {
                     var html = File.ReadAllBytes(newHtmlFile);
-                    Encoding encoding = null;
-                    Encoding encoding2 = checkEncodingFromBody(html);
-                    if (encoding2 != null) encoding = encoding2;
+                    Encoding encoding = checkEncodingFromBody(html);
                     if (encoding == null)
                     {
                         CharacterCodeChecker checker = new CharacterCodeChecker();
@@ -464,9 +460,7 @@ namespace Ralnetra.HtmlDiff
 
             var htmlData = File.ReadAllBytes(htmlFile);
 
-            Encoding encoding = null;
-            Encoding encoding2 = checkEncodingFromBody(htmlData);
-            if (encoding2 != null) encoding = encoding2;
+            Encoding encoding = checkEncodingFromBody(htmlData);
             if (encoding == null)
             {
                 CharacterCodeChecker checker = new CharacterCodeChecker();
@@ -676,8 +670,7 @@ namespace Ralnetra.HtmlDiff
 
             for (int ii = 0; ii < lastLines.Count; ii++)
             {
-                string lastStr = lastLines[ii];
-                if (currentStr == lastStr)
+                if (currentStr == lastLines[ii])
                 {
                     foundTextFlag = true;
                     lastLines.RemoveAt(ii);
