@@ -176,10 +176,10 @@ namespace Ralnetra.HtmlDiff
 
             listViewFiles.Items.Clear();
 
-            string[] oldFi = Directory.GetFiles(oldDir, "*.htm", SearchOption.AllDirectories);
-            string[] newFi = Directory.GetFiles(newDir, "*.htm", SearchOption.AllDirectories);
-            var oldSet = new HashSet<string>(oldFi, StringComparer.OrdinalIgnoreCase);
-            var newSet = new HashSet<string>(newFi, StringComparer.OrdinalIgnoreCase);
+            string[] oldFiles = Directory.GetFiles(oldDir, "*.htm", SearchOption.AllDirectories);
+            string[] newFiles = Directory.GetFiles(newDir, "*.htm", SearchOption.AllDirectories);
+            var oldSet = new HashSet<string>(oldFiles, StringComparer.OrdinalIgnoreCase);
+            var newSet = new HashSet<string>(newFiles, StringComparer.OrdinalIgnoreCase);
 
             foreach (string oldf in oldSet)
             {
@@ -271,10 +271,10 @@ namespace Ralnetra.HtmlDiff
             if (listViewFiles.SelectedIndices.Count == 0)
                 return;
 
-            var ii = (DiffFileInfo)listViewFiles.Items[listViewFiles.SelectedIndices[0]].Tag;
+            var info = (DiffFileInfo)listViewFiles.Items[listViewFiles.SelectedIndices[0]].Tag;
 
-            this.textBoxOldFile.Text = ii.OldFile;
-            this.textBoxNewFile.Text = ii.NewFile;
+            this.textBoxOldFile.Text = info.OldFile;
+            this.textBoxNewFile.Text = info.NewFile;
 
             // Selecting a row diffs it right away. For Added or Deleted rows one path is null, and
             // that side is rendered as empty.
@@ -315,8 +315,8 @@ namespace Ralnetra.HtmlDiff
                 height = ((mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement).scrollHeight;
             if (this.webBrowserNew.Document != null)
             {
-                var i = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
-                height = Math.Max(height, i.scrollHeight);
+                var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
+                height = Math.Max(height, element.scrollHeight);
             }
 
             // The shared scroll bar covers the taller of the two pages, so both can be scrolled to
@@ -668,12 +668,12 @@ namespace Ralnetra.HtmlDiff
             var currentStr = currentLine.ToString();
             bool foundTextFlag = false;
 
-            for (int ii = 0; ii < lastLines.Count; ii++)
+            for (int i = 0; i < lastLines.Count; i++)
             {
-                if (currentStr == lastLines[ii])
+                if (currentStr == lastLines[i])
                 {
                     foundTextFlag = true;
-                    lastLines.RemoveAt(ii);
+                    lastLines.RemoveAt(i);
                     break;
                 }
             }
@@ -694,17 +694,17 @@ namespace Ralnetra.HtmlDiff
                     // The low 12 bits of diffStyle index the mark arrays below, so the enum values
                     // for the combo box must stay within the five entries. The bits in ModMask
                     // select del or ins. buttonDiff_Click ORs in Delete for the old-side view.
-                    int ii = (int)diffStyle & 0xFFF;
+                    int styleIndex = (int)diffStyle & 0xFFF;
                     EnhanceStyles mod = diffStyle & EnhanceStyles.ModMask;
                     if (mod == EnhanceStyles.Delete)
-                        newHtml.Insert(newHtml.Length - currentLine.Length, MARK_TAG_START_ENHANCE[ii] + TAG_DEL);
+                        newHtml.Insert(newHtml.Length - currentLine.Length, MARK_TAG_START_ENHANCE[styleIndex] + TAG_DEL);
                     else
-                        newHtml.Insert(newHtml.Length - currentLine.Length, MARK_TAG_START_ENHANCE[ii] + TAG_INS);
+                        newHtml.Insert(newHtml.Length - currentLine.Length, MARK_TAG_START_ENHANCE[styleIndex] + TAG_INS);
 
                     if (mod == EnhanceStyles.Delete)
-                        newHtml.Append(TAG_DEL_END + MARK_TAG_END_ENHANCE[ii]);
+                        newHtml.Append(TAG_DEL_END + MARK_TAG_END_ENHANCE[styleIndex]);
                     else
-                        newHtml.Append(TAG_INS_END + MARK_TAG_END_ENHANCE[ii]);
+                        newHtml.Append(TAG_INS_END + MARK_TAG_END_ENHANCE[styleIndex]);
 
                     currentLine.Length = 0;
                 }
@@ -750,39 +750,39 @@ namespace Ralnetra.HtmlDiff
                 case ScrollEventType.Last:
                     if (this.webBrowserOld.Document != null)
                     {
-                        var ii = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement;
-                        this.webBrowserOld.Document.Window.ScrollTo(0, ii.scrollHeight);
+                        var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement;
+                        this.webBrowserOld.Document.Window.ScrollTo(0, element.scrollHeight);
                     }
                     if (this.webBrowserNew.Document != null)
                     {
-                        var ii = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
-                        this.webBrowserNew.Document.Window.ScrollTo(0, ii.scrollHeight);
+                        var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
+                        this.webBrowserNew.Document.Window.ScrollTo(0, element.scrollHeight);
                     }
                     break;
 
                 case ScrollEventType.SmallDecrement:
                     if (this.webBrowserOld.Document != null)
                     {
-                        var ii = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement;
-                        this.webBrowserOld.Document.Window.ScrollTo(0, ii.scrollTop - 1);
+                        var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement;
+                        this.webBrowserOld.Document.Window.ScrollTo(0, element.scrollTop - 1);
                     }
                     if (this.webBrowserNew.Document != null)
                     {
-                        var ii = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
-                        this.webBrowserNew.Document.Window.ScrollTo(0, ii.scrollTop - 1);
+                        var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
+                        this.webBrowserNew.Document.Window.ScrollTo(0, element.scrollTop - 1);
                     }
                     break;
 
                 case ScrollEventType.SmallIncrement:
                     if (this.webBrowserOld.Document != null)
                     {
-                        var ii = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement;
-                        this.webBrowserOld.Document.Window.ScrollTo(0, ii.scrollTop + 1);
+                        var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement;
+                        this.webBrowserOld.Document.Window.ScrollTo(0, element.scrollTop + 1);
                     }
                     if (this.webBrowserNew.Document != null)
                     {
-                        var ii = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
-                        this.webBrowserNew.Document.Window.ScrollTo(0, ii.scrollTop + 1);
+                        var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
+                        this.webBrowserNew.Document.Window.ScrollTo(0, element.scrollTop + 1);
                     }
                     break;
 
@@ -793,13 +793,13 @@ namespace Ralnetra.HtmlDiff
                     var diff = e.NewValue - e.OldValue;
                     if (this.webBrowserOld.Document != null)
                     {
-                        var ii = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement;
-                        this.webBrowserOld.Document.Window.ScrollTo(0, ii.scrollTop + diff);
+                        var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserOld.Document.DomDocument).documentElement;
+                        this.webBrowserOld.Document.Window.ScrollTo(0, element.scrollTop + diff);
                     }
                     if (this.webBrowserNew.Document != null)
                     {
-                        var ii = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
-                        this.webBrowserNew.Document.Window.ScrollTo(0, ii.scrollTop + diff);
+                        var element = (mshtml.IHTMLElement2)((mshtml.HTMLDocument)this.webBrowserNew.Document.DomDocument).documentElement;
+                        this.webBrowserNew.Document.Window.ScrollTo(0, element.scrollTop + diff);
                     }
                     break;
                 case ScrollEventType.EndScroll:
