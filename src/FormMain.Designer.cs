@@ -365,7 +365,7 @@ namespace Ralnetra.HtmlDiff
             // 
             this.VersionToolStripMenuItem.Name = "VersionToolStripMenuItem";
             resources.ApplyResources(this.VersionToolStripMenuItem, "VersionToolStripMenuItem");
-            this.VersionToolStripMenuItem.Click += new System.EventHandler(this.VersionToolStripMenuItem_Click_1);
+            this.VersionToolStripMenuItem.Click += new System.EventHandler(this.VersionToolStripMenuItem_Click);
             // 
             // FormMain
             // 

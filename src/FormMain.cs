@@ -847,7 +847,7 @@ namespace Ralnetra.HtmlDiff
             Close();
         }
 
-        private void VersionToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void VersionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FormVersion fv = new FormVersion();
             fv.ShowDialog(this);
