@@ -549,7 +549,7 @@ namespace Ralnetra.HtmlDiff
             string encodingString = null;
 
             HtmlParser parser = new HtmlParser();
-            parser.Source = Encoding.GetEncoding(0).GetString(htmlData);
+            parser.Source = Encoding.Default.GetString(htmlData);
             while (!parser.Eof)
             {
                 char ch = parser.Parse();
